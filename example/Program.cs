@@ -1,4 +1,4 @@
-// The game's part: starts the mod in src/, then holds its tongs in a player's off hand.
+// The game's part: starts the mod in src/, then holds its tongs in players' off hands.
 using metaltongsdurability;
 using Vintagestory.API.Client;
 using Vintagestory.API.Common;
@@ -20,13 +20,14 @@ system.Start(client);
 system.StartClientSide(client);
 
 var tongsType = JsonUtil.FromFile<Dictionary<string, object>[]>(assets + "patches/tongs.json")
-    .Where(op => $"{op["file"]}" == "game:itemtypes/tool/tongs.json").ToDictionary(op => $"{op["path"]}", op => $"{op["value"]}");
+    .ToDictionary(op => $"{op["path"]}", op => $"{op["value"]}");
 var tongs = (Item)Activator.CreateInstance(ICoreAPI.ItemClasses[tongsType["/class"]]);
-var player = new EntityPlayer();
-var offhand = player.LeftHandItemSlot;
-offhand.Itemstack = new ItemStack { Collectible = tongs, Durability = int.Parse(tongsType["/durability"]) };
+EntityPlayer[] players = [new(), new()];
+foreach (var p in players) p.LeftHandItemSlot.Itemstack = new ItemStack { Collectible = tongs, Durability = int.Parse(tongsType["/durability"]) };
 foreach (var arg in args)
 {
+    var player = players[arg[0] == '+' ? 1 : 0];
+    var offhand = player.LeftHandItemSlot;
     player.RightHandItemSlot.Itemstack = arg.Split(':') is [var id, var heat]
         ? new ItemStack { Collectible = new Item(), Id = int.Parse(id), Temperature = int.Parse(heat) } : null;
     if (!offhand.Empty) tongs.OnHeldIdle(offhand, player);

@@ -11,7 +11,7 @@ namespace Vintagestory.GameContent
     public class ItemMetalTongs : Item
     {
 
-        public int previousItemId;
+        public Dictionary<ItemSlot, int> previousItemIds = new();
         public override string GetHeldTpIdleAnimation(ItemSlot activeHotbarSlot, Entity forEntity, EnumHand hand)
         {
             EntityPlayer player = forEntity as EntityPlayer;
@@ -39,6 +39,7 @@ namespace Vintagestory.GameContent
         {
 
             EntityPlayer player = byEntity as EntityPlayer;
+            previousItemIds.TryGetValue(slot, out int previousItemId);
 
             if (player != null && !(player.RightHandItemSlot.Empty))
             {
@@ -50,12 +51,12 @@ namespace Vintagestory.GameContent
                     if (previousItemId != mainhandStack.Id)
                     {
                         DamageItem(byEntity.World, player, player.LeftHandItemSlot, 1);
-                        SetPreviousItemId(mainhandStack.Id);
+                        SetPreviousItemId(slot, mainhandStack.Id);
                     }
                     
                     if (previousItemId == 0)
                     {
-                        SetPreviousItemId(mainhandStack.Id);
+                        SetPreviousItemId(slot, mainhandStack.Id);
                     }
                 }
                 
@@ -63,15 +64,15 @@ namespace Vintagestory.GameContent
             }
             else if (previousItemId != 0)
             {
-                SetPreviousItemId(0);
+                SetPreviousItemId(slot, 0);
             }
         }
 
 
 
-        public void SetPreviousItemId(int itemstack)
+        public void SetPreviousItemId(ItemSlot slot, int itemstack)
         {
-            previousItemId = itemstack;
+            previousItemIds[slot] = itemstack;
         }
 
 

@@ -4,7 +4,7 @@ using Vintagestory.API.Common.Entities;
 
 namespace Vintagestory.API.Common
 {
-    public enum EnumHand { Left, Right }
+    public enum EnumHand { Left }
 
     public class Logger { public void Notification(string message) => Console.WriteLine(message); }
 

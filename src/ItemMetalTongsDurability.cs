@@ -43,7 +43,6 @@ namespace Vintagestory.GameContent
 
             if (player != null && !(player.RightHandItemSlot.Empty))
             {
-                ItemStack offhandStack = player.LeftHandItemSlot.Itemstack;
                 ItemStack mainhandStack = player.RightHandItemSlot.Itemstack;
 
                 if (mainhandStack.Collectible.GetTemperature(byEntity.World, mainhandStack) > 200)

@@ -69,9 +69,9 @@ namespace Vintagestory.GameContent
 
 
 
-        public void SetPreviousItemId(ItemSlot slot, int itemstack)
+        public void SetPreviousItemId(ItemSlot slot, int itemId)
         {
-            previousItemIds[slot] = itemstack;
+            previousItemIds[slot] = itemId;
         }
 
 
